@@ -18,6 +18,8 @@ namespace TableLayoutPanel
             myPanel.ColumnCount = 4;
             myPanel.RowCount = 4;
 
+            myPanel.ColumnStyles.Clear();
+            myPanel.RowStyles.Clear();
             myPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
             myPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
             myPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
